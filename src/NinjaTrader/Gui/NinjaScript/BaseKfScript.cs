@@ -1,0 +1,17 @@
+namespace NinjaTrader.Gui.NinjaScript
+{
+	/// <summary>
+	/// Abstract base for the add-on's tab pages; subclasses supply the init hooks and mode
+	/// handling.
+	/// </summary>
+	public abstract class BaseKfScript : Gui.Tools.NTTabPage
+	{
+		protected abstract void BeforeInit();
+
+		protected abstract void AfterInit();
+
+		protected abstract void Mode();
+
+		protected BaseKfScript() : base() { }
+	}
+}
