@@ -84,9 +84,9 @@ namespace Storage
 
                     // The update notice appears once per login, since the flag is set on login and
                     // cleared here.
-                    if (global::Storage.HostWindow.cn.notifyUpdates && updateFedStatus > 0)
+                    if (global::Storage.HostWindow.Cache.notifyUpdates && updateFedStatus > 0)
                     {
-                        global::Storage.HostWindow.cn.notifyUpdates = false;
+                        global::Storage.HostWindow.Cache.notifyUpdates = false;
                         NinjaTrader.Gui.NTMessageBox.Show(String.Format(  StringTable.StringEntry090(), updateFedStatus),  StringTable.StringEntry091(), System.Windows.MessageBoxImage.Information );
 
                     }

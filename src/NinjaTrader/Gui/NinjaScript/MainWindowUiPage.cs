@@ -42,7 +42,7 @@ namespace NinjaTrader.Gui.NinjaScript
         /// Kept in a field so the delegate stays referenced while it is registered as the download
         /// progress callback.
         /// </summary>
-        private readonly global::Storage.HostWindow.bc callBack = new global::Storage.HostWindow.bc( UnSocketMessageDownload );
+        private readonly global::Storage.HostWindow.ConnectionCallback callBack = new global::Storage.HostWindow.ConnectionCallback( UnSocketMessageDownload );
         private TextBox LoginPanelUser;
         private PasswordBox LoginPanelPassword;
         private CheckBox LoginOption;
@@ -93,7 +93,7 @@ namespace NinjaTrader.Gui.NinjaScript
             {
                 BtnReload.Click -= OnReloadMarket;
             }
-            global::Storage.HostWindow.cx();
+            global::Storage.HostWindow.RemovePluginTabs();
         }
        
         public MainWindowUiPage()
@@ -104,28 +104,28 @@ namespace NinjaTrader.Gui.NinjaScript
             // Reassigned by each new page, so only the most recently constructed tab receives
             // logout notifications.
             OnLogOutSystem = new LogOutSystem(LogoutSystem);
-            global::Storage.HostWindow.cx(global::Storage.HostWindow.cn.IsLoggedIn());
-            OnSocketConnectionChange?.Invoke(global::Storage.HostWindow.C());
+            global::Storage.HostWindow.ReloadPlugins(global::Storage.HostWindow.Cache.IsLoggedIn());
+            OnSocketConnectionChange?.Invoke(global::Storage.HostWindow.IsActive);
             // Marks a product downloadable when the status callback reports success; Find returns
             // null for an unknown code, which would throw here.
-            global::Storage.HostWindow.cs?.SetCallback(delegate(string code, bool status) {
+            global::Storage.HostWindow.Downloads?.SetCallback(delegate(string code, bool status) {
                 if (status && dataArray.Count > 0) {
                     dataArray.Find(o => o.KeyCode == code).CanDownload = true;
                 }
             });
-            global::Storage.HostWindow.cr = callBack;
+            global::Storage.HostWindow.OnConnection = callBack;
         }
 
         DependencyObject LoadPage()
         {
             // The page layout is read as XAML at run time, so every control looked up below must
             // exist under the given name or the lookup result is unusable.
-            Page page = XamlReader.Load(new StreamReader(global::Storage.HostWindow.cx(StringTable.StringEntry060())).BaseStream) as Page;
+            Page page = XamlReader.Load(new StreamReader(global::Storage.HostWindow.GetResourceStream(StringTable.StringEntry060())).BaseStream) as Page;
 
             //Hide Loggin Area
-            MainLoginPanel = global::Storage.HostWindow.a<Grid>(page, "MainLoginPanel");
-            residentPanel = global::Storage.HostWindow.a<Grid>(page, "ResidentPanel");
-            loginSection = global::Storage.HostWindow.a<Grid>(page,"LoginSection");
+            MainLoginPanel = global::Storage.HostWindow.FindNodeAs<Grid>(page, "MainLoginPanel");
+            residentPanel = global::Storage.HostWindow.FindNodeAs<Grid>(page, "ResidentPanel");
+            loginSection = global::Storage.HostWindow.FindNodeAs<Grid>(page,"LoginSection");
             MainLoginPanel.Visibility = Visibility.Visible;
             // Both inner sections start collapsed; the fade chain chosen below decides which one
             // appears.
@@ -135,7 +135,7 @@ namespace NinjaTrader.Gui.NinjaScript
             ProductsPanelControl(page);
 
             // A remembered session skips the login form and goes straight to the product list.
-            if (global::Storage.HostWindow.cn.IsLoggedIn() == true)
+            if (global::Storage.HostWindow.Cache.IsLoggedIn() == true)
             {
                 ShowLoginPanel(() => ProductPanel());
             }else{
@@ -235,23 +235,23 @@ namespace NinjaTrader.Gui.NinjaScript
 
             
 
-            MainPanel = global::Storage.HostWindow.a<StackPanel>(page, "MainPanel");
+            MainPanel = global::Storage.HostWindow.FindNodeAs<StackPanel>(page, "MainPanel");
 
-            BtnLogOut = global::Storage.HostWindow.a<Button>(page, "BtnLogOut");
-            BtnReload = global::Storage.HostWindow.a<Button>(page, "BtnReload");
-            LoadingMarketPanel = global::Storage.HostWindow.a<Grid>(page, "LoadingMarketPanel");
+            BtnLogOut = global::Storage.HostWindow.FindNodeAs<Button>(page, "BtnLogOut");
+            BtnReload = global::Storage.HostWindow.FindNodeAs<Button>(page, "BtnReload");
+            LoadingMarketPanel = global::Storage.HostWindow.FindNodeAs<Grid>(page, "LoadingMarketPanel");
            
             
-            ProductView = global::Storage.HostWindow.a<ItemsControl>(page, "ProductView");
+            ProductView = global::Storage.HostWindow.FindNodeAs<ItemsControl>(page, "ProductView");
             LoadingMarketPanel.Visibility = Visibility.Hidden;
-            ItemSelection = global::Storage.HostWindow.a<ListBox>(page, "ItemSelection");
+            ItemSelection = global::Storage.HostWindow.FindNodeAs<ListBox>(page, "ItemSelection");
             ItemSelection.BorderBrush = System.Windows.Media.Brushes.Transparent;
             ItemSelection.SelectionMode = (SelectionMode)SelectionMode.Extended;
             ItemSelection.Focusable = false;
             ItemSelection.Background = ItemSelection.Foreground = Brushes.Transparent;
             ProductView.Focusable = false;
             
-            global::Storage.HostWindow.a<TextBlock>(page, "LoadingMarketText").Foreground = (SolidColorBrush)LoginPanelUser.Foreground;
+            global::Storage.HostWindow.FindNodeAs<TextBlock>(page, "LoadingMarketText").Foreground = (SolidColorBrush)LoginPanelUser.Foreground;
             BtnReload.Click += OnReloadMarket;
             BtnLogOut.Click += OnLogOut;
         }
@@ -295,18 +295,18 @@ namespace NinjaTrader.Gui.NinjaScript
         private static void LoadProductList()
         {
             ChangeVisibility(LoadingMarketPanel, Visibility.Visible);
-            TextBlock loadingMarketText = global::Storage.HostWindow.a<TextBlock>(LoadingMarketPanel, "LoadingMarketText");
-            ProgressBar loadingMarketBar = global::Storage.HostWindow.a<ProgressBar>(LoadingMarketPanel, "LoadingMarketBar");
+            TextBlock loadingMarketText = global::Storage.HostWindow.FindNodeAs<TextBlock>(LoadingMarketPanel, "LoadingMarketText");
+            ProgressBar loadingMarketBar = global::Storage.HostWindow.FindNodeAs<ProgressBar>(LoadingMarketPanel, "LoadingMarketBar");
             loadingMarketText.Text = "Please wait while product loading";
             loadingMarketBar.Visibility = Visibility.Visible;
             // When the cached list is older than 15 seconds or empty, it is fetched again and this
             // method runs once more through the delegate; on failure the loading text stays and
             // the reload button remains disabled.
-            if (global::Storage.HostWindow.cn.IsStale(15))
+            if (global::Storage.HostWindow.Cache.IsStale(15))
             {
                 Amon.Get().LoadMarketSystem(delegate (int result, string data) { 
                     if (result == 1) {
-                        global::Storage.HostWindow.cn.SetJson(data);
+                        global::Storage.HostWindow.Cache.SetJson(data);
                         OnLoadMarketDataToList?.Invoke();
                     }
                 });
@@ -321,7 +321,7 @@ namespace NinjaTrader.Gui.NinjaScript
 
                 
 
-                dataArray = global::Storage.HostWindow.cn.LoadProducts(PluginVersionCode, SystemName);
+                dataArray = global::Storage.HostWindow.Cache.LoadProducts(PluginVersionCode, SystemName);
                 if (dataArray.Count > 0)
                 {
                     ProductView.Dispatcher?.Invoke( delegate () {
@@ -396,9 +396,9 @@ namespace NinjaTrader.Gui.NinjaScript
         {
             if (result == 1)
             {
-                global::Storage.HostWindow.cn.SetLoggedIn(false);
-                global::Storage.HostWindow.cn.SetJson("");
-                global::Storage.HostWindow.cx();
+                global::Storage.HostWindow.Cache.SetLoggedIn(false);
+                global::Storage.HostWindow.Cache.SetJson("");
+                global::Storage.HostWindow.RemovePluginTabs();
                 OnLogOutSystem?.Invoke();
             }
             BtnLogOut.Dispatcher.BeginInvoke(new Action(()=> {
@@ -427,15 +427,15 @@ namespace NinjaTrader.Gui.NinjaScript
         #region Login Panel
         void LoginPanelControl(DependencyObject page)
         {
-            LoginPanelUser = global::Storage.HostWindow.a<TextBox>(page, "LoginPanelUser");
-            LoginPanelPassword = global::Storage.HostWindow.a<PasswordBox>(page, "LoginPanelPassword");
+            LoginPanelUser = global::Storage.HostWindow.FindNodeAs<TextBox>(page, "LoginPanelUser");
+            LoginPanelPassword = global::Storage.HostWindow.FindNodeAs<PasswordBox>(page, "LoginPanelPassword");
 
-            BtnLogin = global::Storage.HostWindow.a<Button>(page, "BtnLogin");
-            LoginPanelLoader = global::Storage.HostWindow.a<ProgressBar>(page, "LoginPanelLoader");
-            LoginOption = global::Storage.HostWindow.a<CheckBox>(page, "LoginOption");
+            BtnLogin = global::Storage.HostWindow.FindNodeAs<Button>(page, "BtnLogin");
+            LoginPanelLoader = global::Storage.HostWindow.FindNodeAs<ProgressBar>(page, "LoginPanelLoader");
+            LoginOption = global::Storage.HostWindow.FindNodeAs<CheckBox>(page, "LoginOption");
 
-            Label title = global::Storage.HostWindow.a<Label>(page, "LoginPanelTitle");
-            Label textOption = global::Storage.HostWindow.a<Label>(page, "TextOption");
+            Label title = global::Storage.HostWindow.FindNodeAs<Label>(page, "LoginPanelTitle");
+            Label textOption = global::Storage.HostWindow.FindNodeAs<Label>(page, "TextOption");
 
             title.Foreground = (SolidColorBrush)LoginPanelUser.Foreground;
             textOption.Foreground = (SolidColorBrush)LoginPanelUser.Foreground;
@@ -479,9 +479,9 @@ namespace NinjaTrader.Gui.NinjaScript
                             // A null result is treated as failure and re-enables the form.
                             if (success != null && (bool)success)
                             {
-                                global::Storage.HostWindow.cn.SetLoggedIn(true);
-                                global::Storage.HostWindow.cn.SetJson(key);
-                                global::Storage.HostWindow.cn.notifyUpdates = true;
+                                global::Storage.HostWindow.Cache.SetLoggedIn(true);
+                                global::Storage.HostWindow.Cache.SetJson(key);
+                                global::Storage.HostWindow.Cache.notifyUpdates = true;
                                 LoginOption.Dispatcher.BeginInvoke(new Action(SetMemoryPassword));
                                 loginSection.Dispatcher.BeginInvoke(new Action(() => { loginSection.Visibility = System.Windows.Visibility.Collapsed; }));
                                 // Fades the main panel in, then out, then reveals the product
@@ -660,7 +660,7 @@ namespace NinjaTrader.Gui.NinjaScript
             {
                 this.Reset();
                 product.SetUserVersion(2);
-                global::Storage.HostWindow.cs?.SetDownloadPluginStatus(code, true, true);
+                global::Storage.HostWindow.Downloads?.SetDownloadPluginStatus(code, true, true);
                 removeIt = true;
             }
         }
