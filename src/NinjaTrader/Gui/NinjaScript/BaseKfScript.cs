@@ -6,11 +6,11 @@ namespace NinjaTrader.Gui.NinjaScript
 	/// </summary>
 	public abstract class BaseKfScript : Gui.Tools.NTTabPage
 	{
-		protected abstract void BeforeInit();
+		protected internal abstract void BeforeInit();
 
-		protected abstract void AfterInit();
+		protected internal abstract void AfterInit();
 
-		protected abstract void Mode();
+		protected internal abstract void Mode();
 
 		protected BaseKfScript() : base() { }
 	}
