@@ -24,12 +24,14 @@ namespace Controller
         private static readonly Amon instance = new Amon();
 
         private readonly JObject data;
+        private readonly bool connected;
 
         private Amon()
         {
             try
             {
                 data = (JObject)Json.Read(File.ReadAllText(DataPath));
+                connected = true;
             }
             catch (Exception)
             {
@@ -41,6 +43,16 @@ namespace Controller
         public static Amon Get()
         {
             return instance;
+        }
+
+        /// <summary>
+        /// Takes the reports that the add-on hands on. With no network, it reports connected once
+        /// its data file is read; refusing every download, it never reports download progress or a
+        /// loaded plugin.
+        /// </summary>
+        public void Start(ConnectionCallback onConnection, DownloadCallback onDownload, PluginCallback onPluginLoaded)
+        {
+            onConnection(connected);
         }
 
         /// <summary>

@@ -5,5 +5,12 @@ namespace NinjaTrader.Gui.Tools
 {
     public class NTWindow : Window
     {
+        /// <summary>
+        /// The element of that name in the window, or null.
+        /// </summary>
+        public object FindFirst(string name)
+        {
+            return LogicalTreeHelper.FindLogicalNode(this, name);
+        }
     }
 }
