@@ -19,6 +19,7 @@ namespace Security.Tests
         public void StoredStateWinsOverTheDefault()
         {
             DownloadStatus downloads = new DownloadStatus();
+            downloads.GetDownloadStatus("key", false);
             downloads.SetDownloadPluginStatus("key", true);
 
             Assert.True(downloads.GetDownloadStatus("key", false));
