@@ -300,14 +300,17 @@ namespace NinjaTrader.Gui.NinjaScript
             loadingMarketText.Text = "Please wait while product loading";
             loadingMarketBar.Visibility = Visibility.Visible;
             // When the cached list is older than 15 seconds or empty, it is fetched again and this
-            // method runs once more through the delegate; on failure the loading text stays and
-            // the reload button remains disabled.
+            // method runs once more through the delegate; on failure the loading panel is hidden
+            // and the reload button enabled again.
             if (global::Storage.HostWindow.Cache.IsStale(15))
             {
                 Amon.Get().LoadMarketSystem(delegate (int result, string data) { 
                     if (result == 1) {
                         global::Storage.HostWindow.Cache.SetJson(data);
                         OnLoadMarketDataToList?.Invoke();
+                    } else {
+                        ChangeVisibility(LoadingMarketPanel, Visibility.Collapsed);
+                        BtnReload.Dispatcher.BeginInvoke(new Action(() => { BtnReload.IsEnabled = true; }));
                     }
                 });
             }
@@ -412,6 +415,9 @@ namespace NinjaTrader.Gui.NinjaScript
             {
                 residentPanel.Dispatcher.BeginInvoke(new Action(() => {
                     residentPanel.Visibility = System.Windows.Visibility.Collapsed;
+                    // The form was disabled by the last sign-in; it comes back usable.
+                    BtnLogin.IsEnabled = LoginPanelUser.IsEnabled = LoginPanelPassword.IsEnabled = true;
+                    LoginPanelLoader.Visibility = Visibility.Hidden;
                 }));
                 ShowLoginPanel(() => { LogoutPanel(); });
             }
