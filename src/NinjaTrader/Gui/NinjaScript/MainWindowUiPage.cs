@@ -106,11 +106,12 @@ namespace NinjaTrader.Gui.NinjaScript
             OnLogOutSystem = new LogOutSystem(LogoutSystem);
             global::Storage.HostWindow.ReloadPlugins(global::Storage.HostWindow.Cache.IsLoggedIn());
             OnSocketConnectionChange?.Invoke(global::Storage.HostWindow.IsActive);
-            // Marks a product downloadable when the status callback reports success; Find returns
-            // null for an unknown code, which would throw here.
+            // Marks a product downloadable when the status callback reports success; an unknown
+            // code is passed over.
             global::Storage.HostWindow.Downloads?.SetCallback(delegate(string code, bool status) {
                 if (status && dataArray.Count > 0) {
-                    dataArray.Find(o => o.KeyCode == code).CanDownload = true;
+                    Product product = dataArray.Find(o => o.KeyCode == code);
+                    if (product != null) product.CanDownload = true;
                 }
             });
             global::Storage.HostWindow.OnConnection = callBack;
@@ -382,7 +383,9 @@ namespace NinjaTrader.Gui.NinjaScript
         {
             if (!updateDownloadPanelArray.ContainsKey(code))
             {
-                updateDownloadPanelArray.Add(code, new UpdateDownloadPanel(dataArray.Find(o => o.KeyCode == code)));
+                Product product = dataArray.Find(o => o.KeyCode == code);
+                if (product == null) return;
+                updateDownloadPanelArray.Add(code, new UpdateDownloadPanel(product));
             }
             updateDownloadPanelArray[code]?.Update(code, mCode, percent, data);
             if (updateDownloadPanelArray[code]?.RemoveIt() ?? false)
