@@ -146,11 +146,11 @@ namespace Storage
 
         public static T FindNodeAs<T>(DependencyObject parent, string name) where T : new()
         {
-            object node = FindNode(parent, name);
+            object node = parent == null ? null : FindNode(parent, name);
             if (node != null)
             {
-                // A node of another type throws an invalid cast; only a null lookup falls back to
-                // a new instance.
+                // A node of another type throws an invalid cast; only a null parent or lookup falls
+                // back to a new instance.
                 return (T)node;
             }
             return Activator.CreateInstance<T>();
@@ -184,8 +184,11 @@ namespace Storage
                 try
                 {
                     AppDomain domain = (AppDomain)sender;
-                    byte[] data = ReadAllBytes(GetResourceStream(StringTable.StringEntry044()));
-                    return domain.Load(data);
+                    using (Stream stream = GetResourceStream(StringTable.StringEntry044()))
+                    {
+                        byte[] data = ReadAllBytes(stream);
+                        return domain.Load(data);
+                    }
                 }
                 catch (Exception) { }
             }

@@ -121,7 +121,11 @@ namespace NinjaTrader.Gui.NinjaScript
         {
             // The page layout is read as XAML at run time, so every control looked up below must
             // exist under the given name or the lookup result is unusable.
-            Page page = XamlReader.Load(new StreamReader(global::Storage.HostWindow.GetResourceStream(StringTable.StringEntry060())).BaseStream) as Page;
+            Page page;
+            using (StreamReader reader = new StreamReader(global::Storage.HostWindow.GetResourceStream(StringTable.StringEntry060())))
+            {
+                page = XamlReader.Load(reader.BaseStream) as Page;
+            }
 
             //Hide Loggin Area
             MainLoginPanel = global::Storage.HostWindow.FindNodeAs<Grid>(page, "MainLoginPanel");
