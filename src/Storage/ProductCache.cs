@@ -12,32 +12,32 @@ namespace Storage
     /// </summary>
     class ProductCache
     {
-        bool mStatus;
-        string key;
+        bool loggedIn;
+        string json;
         public DateTime LastUpdated = DateTime.Now;
         public bool notifyUpdates = false;
        
-        public void SetJson(string _data)
+        public void SetJson(string json)
         {
             // Any write, including clearing on logout, resets the age used by IsStale.
             LastUpdated = DateTime.Now;
-            key = _data;
+            this.json = json;
         }
         public string GetJson()
         {
-            return key;
+            return json;
         }
-        public void SetLoggedIn(bool _status)
+        public void SetLoggedIn(bool status)
         {
-            if (_status)
+            if (status)
             {
                 this.LastUpdated = DateTime.Now;
             }
-            mStatus = _status;
+            loggedIn = status;
         }
         public bool IsLoggedIn()
         {
-            return mStatus;
+            return loggedIn;
         }
         public ProductCache()
         {
@@ -47,19 +47,19 @@ namespace Storage
         }
 
         /// <summary>
-        /// Stale when older than i seconds or when nothing is cached; with the default 15, a list
+        /// Stale when older than the given seconds or when nothing is cached; with the default 15, a list
         /// set 16 seconds ago reloads.
         /// </summary>
-        public bool IsStale( int i = 15)
+        public bool IsStale(int seconds = 15)
         {
-            return (DateTime.Now - LastUpdated).TotalSeconds > i || GetJson().Length == 0;
+            return (DateTime.Now - LastUpdated).TotalSeconds > seconds || GetJson().Length == 0;
         }
 
         /// <summary>
         /// Builds products from the cached list, marking the installed version of each; a nonzero
         /// fake returns that many blank products instead. Parse errors yield an empty list.
         /// </summary>
-        public List<NinjaTrader.Gui.NinjaScript.Product> LoadProducts(string PluginVersionCode, string SystemName, int fake = 0)
+        public List<NinjaTrader.Gui.NinjaScript.Product> LoadProducts(string paymentUri, string assetsUri, int fake = 0)
         {
             List<NinjaTrader.Gui.NinjaScript.Product> products = new List<NinjaTrader.Gui.NinjaScript.Product>();
             if (fake == 0)
@@ -69,25 +69,25 @@ namespace Storage
                     Controller.ArrayValue arrayValue = (Controller.ArrayValue)Controller.Json.Parse(GetJson());
                     Dictionary<string, Controller.Decoder.VersionStatus> installationArray = Controller.Amon.Get().GetAllVersion();
 
-                    int updateFedStatus = 0;
+                    int updateCount = 0;
                     for (int i = 0; i < arrayValue.Value.Length; i++)
                     {
-                        NinjaTrader.Gui.NinjaScript.Product product = new NinjaTrader.Gui.NinjaScript.Product((Controller.ObjectValue)arrayValue[i], PluginVersionCode, SystemName);
+                        NinjaTrader.Gui.NinjaScript.Product product = new NinjaTrader.Gui.NinjaScript.Product((Controller.ObjectValue)arrayValue[i], paymentUri, assetsUri);
                         if (installationArray.ContainsKey(product.KeyCode))
                         {
                             int value = (int)installationArray[product.KeyCode];
                             product.SetUserVersion(value);
                         }
-                        if (product.NeedUpdate()) updateFedStatus++;
+                        if (product.NeedUpdate()) updateCount++;
                         products.Add(product);
                     }
 
                     // The update notice appears once per login, since the flag is set on login and
                     // cleared here.
-                    if (global::Storage.HostWindow.Cache.notifyUpdates && updateFedStatus > 0)
+                    if (HostWindow.Cache.notifyUpdates && updateCount > 0)
                     {
-                        global::Storage.HostWindow.Cache.notifyUpdates = false;
-                        NinjaTrader.Gui.NTMessageBox.Show(String.Format(  StringTable.StringEntry090(), updateFedStatus),  StringTable.StringEntry091(), System.Windows.MessageBoxImage.Information );
+                        HostWindow.Cache.notifyUpdates = false;
+                        NinjaTrader.Gui.NTMessageBox.Show(String.Format(  StringTable.StringEntry090(), updateCount),  StringTable.StringEntry091(), System.Windows.MessageBoxImage.Information );
 
                     }
                     
