@@ -140,7 +140,7 @@ namespace NinjaTrader.Gui.NinjaScript
             ProductsPanelControl(page);
 
             // A remembered session skips the login form and goes straight to the product list.
-            if (global::Storage.HostWindow.Cache.IsLoggedIn() == true)
+            if (global::Storage.HostWindow.Cache.IsLoggedIn())
             {
                 ShowLoginPanel(() => ProductPanel());
             }else{
@@ -251,7 +251,7 @@ namespace NinjaTrader.Gui.NinjaScript
             LoadingMarketPanel.Visibility = Visibility.Hidden;
             ItemSelection = global::Storage.HostWindow.FindNodeAs<ListBox>(page, "ItemSelection");
             ItemSelection.BorderBrush = System.Windows.Media.Brushes.Transparent;
-            ItemSelection.SelectionMode = (SelectionMode)SelectionMode.Extended;
+            ItemSelection.SelectionMode = SelectionMode.Extended;
             ItemSelection.Focusable = false;
             ItemSelection.Background = ItemSelection.Foreground = Brushes.Transparent;
             ProductView.Focusable = false;
@@ -481,7 +481,7 @@ namespace NinjaTrader.Gui.NinjaScript
 
             // The login call runs off the UI thread; every UI change in its callback is posted
             // back through a dispatcher.
-            Thread thread1 = new Thread(new ThreadStart(delegate ()
+            Thread thread = new Thread(new ThreadStart(delegate ()
             {
                 try
                 {
@@ -523,7 +523,7 @@ namespace NinjaTrader.Gui.NinjaScript
                 }
                 
             }));
-            thread1.Start();
+            thread.Start();
             
 
         }
@@ -585,8 +585,7 @@ namespace NinjaTrader.Gui.NinjaScript
         }
         void Reset()
         {
-            Visibility value = Visibility.Collapsed;
-            product.ProgressBarPanel = product.ProgressBarDecoderVisibility = value;
+            product.ProgressBarPanel = product.ProgressBarDecoderVisibility = Visibility.Collapsed;
             product.ProgressBarTitle = "";
             product.ProgressBarDecoderValue = 0;
             product.ProgressBarDownloadValue = 0;
@@ -599,7 +598,7 @@ namespace NinjaTrader.Gui.NinjaScript
         string GetActionType(int value)
         {
             DownloadStatusEnum downloadStatusEnum = (DownloadStatusEnum)value;
-            if((int)downloadStatusEnum == 0)
+            if(value == 0)
             {
                 return "Preparing";
             }
@@ -672,7 +671,7 @@ namespace NinjaTrader.Gui.NinjaScript
             if (Convert.ToInt32(percent) == 100)
             {
                 this.Reset();
-                product.SetUserVersion(2);
+                product.SetUserVersion(Product.VersionCurrent);
                 global::Storage.HostWindow.Downloads?.SetDownloadPluginStatus(code, true, true);
                 removeIt = true;
             }

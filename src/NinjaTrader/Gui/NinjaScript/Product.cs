@@ -17,7 +17,7 @@ namespace NinjaTrader.Gui.NinjaScript
         /// Values given to SetUserVersion; any other value is treated like Unknown.
         /// </summary>
         private const int VersionOutdated = 1;
-        private const int VersionCurrent = 2;
+        internal const int VersionCurrent = 2;
         private const int VersionUnknown = 3;
 
         #region Attributes
