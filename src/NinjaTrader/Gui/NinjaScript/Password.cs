@@ -40,7 +40,7 @@ namespace NinjaTrader.Gui.NinjaScript
                     return (String)obj;
                 }
             }
-            catch (Exception e) { }
+            catch (Exception) { }
 
             return StringTable.StringEntry001();
         }

@@ -21,7 +21,7 @@ namespace NinjaTrader.Gui.NinjaScript
         private const int VersionUnknown = 3;
 
         #region Attributes
-        protected void RaisePropertyChanged(String name)
+        private void RaisePropertyChanged(String name)
         {
             var handler = PropertyChanged;
             if (handler != null)
@@ -45,9 +45,8 @@ namespace NinjaTrader.Gui.NinjaScript
             get
             {
                 BitmapImage result = new BitmapImage();
-                string uri = _Logo;
                 result.BeginInit();
-                result.UriSource = new Uri(uri, UriKind.Absolute);
+                result.UriSource = new Uri(_Logo, UriKind.Absolute);
                 result.EndInit();
                 return result;
             }
@@ -255,7 +254,7 @@ namespace NinjaTrader.Gui.NinjaScript
                     UseShellExecute = true
                 }));
             }
-            catch (Exception e) { }
+            catch (Exception) { }
         }
 
         private void LoadData()
@@ -319,7 +318,7 @@ namespace NinjaTrader.Gui.NinjaScript
                 // exception is ignored.
                 _ShowDownload = Convert.ToInt32(Read<Double>(data, StringTable.StringEntry040())) == 1;
             }
-            catch (Exception e) { }
+            catch (Exception) { }
         }
 
         public void SetUserVersion(int version)
